@@ -23,7 +23,7 @@ public class PurchaseProvider
 
     }
 
-    public void Unscribe()
+    public void Unsubscribe()
     {
         GameManager.Instance.PurchaseHelper.OnPurchaseCompleteEvent -= HandleOnPurchaseCompleteEvent;
     }

@@ -21,7 +21,7 @@ namespace EscapeEngine
 
         void OnDestroy()
         {
-            purchaseProvider.Unscribe();
+            purchaseProvider.Unsubscribe();
         }
     }
 }
