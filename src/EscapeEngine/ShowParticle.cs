@@ -61,18 +61,18 @@ namespace EscapeEngine
             {
 
 
-                var _g=LevelGroupManager.GetGroup(GroupName);
+                var _group=LevelGroupManager.GetGroup(GroupName);
 
-                for(int i=0;i<_g.Members.Count;i++)
+                for(int i=0;i<_group.Members.Count;i++)
                 {
-                    var _o=_g.Members[i];
-                    if(_o!=null&&!_o.Equals(null))
+                    var _member=_group.Members[i];
+                    if(_member!=null&&!_member.Equals(null))
                     {
 
-                        Debug.Log("ACTION! Show particle: "+_o.ID.Name);
+                        Debug.Log("ACTION! Show particle: "+_member.ID.Name);
 
 
-                        var _currentParticle=_o.gameObject.GetComponent<ParticleSystem>();
+                        var _currentParticle=_member.gameObject.GetComponent<ParticleSystem>();
 
                         if(_currentParticle!=null&&!_currentParticle.Equals(null))
                         {
